@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using BepInEx;
-using BepInEx.Configuration;
 using UnityEngine;
 
 using LethalLib.Modules;

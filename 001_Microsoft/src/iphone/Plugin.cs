@@ -5,7 +5,6 @@ using static LethalLib.Modules.Items;
 using UnityEngine;
 using System.Reflection;
 using System.IO;
-using LethalLib.Extras;
 
 namespace iphone
 {
