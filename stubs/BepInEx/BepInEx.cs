@@ -63,7 +63,7 @@ namespace BepInEx.Bootstrap
         private static readonly ManualLogSource Log = Logging.Logger.CreateLogSource("BepInEx");
 
         // The one object that every plugin is added to as a component.
-        public static GameObject ManagerObject { get; } = new GameObject("BepInEx_Manager");
+        private static readonly GameObject ManagerObject = new GameObject("BepInEx_Manager");
 
         // Adds each class marked BepInPlugin in each DLL under the folder to the manager object, so
         // that its Awake runs; a plugin that throws is logged and the others still load.
