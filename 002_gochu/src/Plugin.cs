@@ -35,13 +35,13 @@ namespace gochu
 
             Utilities.FixMixerGroups(gochu.spawnPrefab);
 
-            TerminalNode gockup = ScriptableObject.CreateInstance<TerminalNode>();
-            gockup.clearPreviousText = true;
-            gockup.displayText = "This is gochu";
+            TerminalNode gochuInfo = ScriptableObject.CreateInstance<TerminalNode>();
+            gochuInfo.clearPreviousText = true;
+            gochuInfo.displayText = "This is gochu";
 
             // The null arguments leave the buy and confirm nodes to LethalLib; only the info text
             // is custom.
-            Items.RegisterShopItem(gochu, null, null, infoNode: gockup, price: 1000);
+            Items.RegisterShopItem(gochu, null, null, infoNode: gochuInfo, price: 1000);
 
             var itemComponent = gochu.spawnPrefab.GetComponent<Shovel>();
 

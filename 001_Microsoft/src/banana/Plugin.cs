@@ -23,20 +23,20 @@ namespace banana
             string dir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The bundle file must sit beside the plugin DLL.
             var bundle = AssetBundle.LoadFromFile(Path.Combine(dir, "bananamode"));
-            var ScrpItem = bundle.LoadAsset<Item>("Assets/banana/banana Item.asset");
+            var bananaItem = bundle.LoadAsset<Item>("Assets/banana/banana Item.asset");
             
             // The prefab must be registered as a network prefab before the level loads, or clients
             // cannot spawn the item that the host spawns.
-            LethalLib.Modules.NetworkPrefabs.RegisterNetworkPrefab(ScrpItem.spawnPrefab);
-            LethalLib.Modules.Utilities.FixMixerGroups(ScrpItem.spawnPrefab);
+            LethalLib.Modules.NetworkPrefabs.RegisterNetworkPrefab(bananaItem.spawnPrefab);
+            LethalLib.Modules.Utilities.FixMixerGroups(bananaItem.spawnPrefab);
             // A weight of 100 on every level type makes the item a frequent scrap spawn.
-            LethalLib.Modules.Items.RegisterScrap(ScrpItem, 100, LethalLib.Modules.Levels.LevelTypes.All);
-            var phoneInfo = ScriptableObject.CreateInstance<TerminalNode>();
-            phoneInfo.clearPreviousText = true;
-            phoneInfo.displayText = "This is banana";
+            LethalLib.Modules.Items.RegisterScrap(bananaItem, 100, LethalLib.Modules.Levels.LevelTypes.All);
+            var bananaInfo = ScriptableObject.CreateInstance<TerminalNode>();
+            bananaInfo.clearPreviousText = true;
+            bananaInfo.displayText = "This is banana";
 
             // Price 0 lists it free; the node supplies the terminal info text.
-            LethalLib.Modules.Items.RegisterShopItem(ScrpItem, null, null, phoneInfo, 0);
+            LethalLib.Modules.Items.RegisterShopItem(bananaItem, null, null, bananaInfo, 0);
 
             Logger.LogInfo("LethalLib loaded!!");
         }

@@ -23,20 +23,20 @@ public class Plugin : BaseUnityPlugin
         // the path is built from the executing assembly's location.
         string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "samyangmode");
         AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
-        Item LCsamyangPref = bundle.LoadAsset<Item>("Assets/box/samyang Item.asset");
+        Item samyangItem = bundle.LoadAsset<Item>("Assets/box/samyang Item.asset");
 
         // Registering the spawn prefab as a network prefab lets clients spawn the item in
         // multiplayer.
-        LethalLib.Modules.NetworkPrefabs.RegisterNetworkPrefab(LCsamyangPref.spawnPrefab);
-        LethalLib.Modules.Utilities.FixMixerGroups(LCsamyangPref.spawnPrefab);
+        LethalLib.Modules.NetworkPrefabs.RegisterNetworkPrefab(samyangItem.spawnPrefab);
+        LethalLib.Modules.Utilities.FixMixerGroups(samyangItem.spawnPrefab);
         // Rarity weight 50 on every level type makes it spawnable scrap on all moons.
-        LethalLib.Modules.Items.RegisterScrap(LCsamyangPref, 50, LethalLib.Modules.Levels.LevelTypes.All);
+        LethalLib.Modules.Items.RegisterScrap(samyangItem, 50, LethalLib.Modules.Levels.LevelTypes.All);
 
         TerminalNode terminalNode = ScriptableObject.CreateInstance<TerminalNode>();
         terminalNode.clearPreviousText = true;
         terminalNode.displayText = "This is samyangbox";
         // Price 0 makes it free in the terminal shop.
-        LethalLib.Modules.Items.RegisterShopItem(LCsamyangPref, null, null, terminalNode, 0);
+        LethalLib.Modules.Items.RegisterShopItem(samyangItem, null, null, terminalNode, 0);
 
         Logger.LogInfo("LethalLib loaded!!");
     }

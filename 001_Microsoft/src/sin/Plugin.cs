@@ -29,22 +29,22 @@ public class Plugin : BaseUnityPlugin
         string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "sinmode");
         AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
 
-        Item PCores = bundle.LoadAsset<Item>("Assets/sin/sin Item.asset");
+        Item sinItem = bundle.LoadAsset<Item>("Assets/sin/sin Item.asset");
 
         // Network registration must happen during load so every client knows the prefab before it
         // can spawn.
-        NetworkPrefabs.RegisterNetworkPrefab(PCores.spawnPrefab);
+        NetworkPrefabs.RegisterNetworkPrefab(sinItem.spawnPrefab);
 
-        Utilities.FixMixerGroups(PCores.spawnPrefab);
+        Utilities.FixMixerGroups(sinItem.spawnPrefab);
         // Weight 50 applies on every level type.
-        Items.RegisterScrap(PCores, 50, LethalLib.Modules.Levels.LevelTypes.All);
+        Items.RegisterScrap(sinItem, 50, LethalLib.Modules.Levels.LevelTypes.All);
 
         TerminalNode terminalNode = ScriptableObject.CreateInstance<TerminalNode>();
         terminalNode.clearPreviousText = true;
         terminalNode.displayText = $"This is sin";
 
         // Price 0 lists the item free; the terminal node supplies its description text.
-        Items.RegisterShopItem(PCores, null, null, terminalNode, 0);
+        Items.RegisterShopItem(sinItem, null, null, terminalNode, 0);
 
         Logger.LogInfo("LethalLib loaded!!");
     }

@@ -21,18 +21,18 @@ namespace soju
             // The bundle file "sojumode" must sit in the same folder as this plugin's DLL, or
             // loading fails before any registration.
             var bundle = AssetBundle.LoadFromFile(Path.Combine(Path.GetDirectoryName(location), "sojumode"));
-            Item object3 = bundle.LoadAsset<Item>("Assets/soju/soju Item.asset");
+            Item sojuItem = bundle.LoadAsset<Item>("Assets/soju/soju Item.asset");
             // The spawn prefab is registered for networking so clients can spawn the item in
             // online play.
-            NetworkPrefabs.RegisterNetworkPrefab(object3.spawnPrefab);
-            Utilities.FixMixerGroups(object3.spawnPrefab);
+            NetworkPrefabs.RegisterNetworkPrefab(sojuItem.spawnPrefab);
+            Utilities.FixMixerGroups(sojuItem.spawnPrefab);
             // Rarity 50 on every moon's scrap table.
-            Items.RegisterScrap(object3, 50, LethalLib.Modules.Levels.LevelTypes.All);
+            Items.RegisterScrap(sojuItem, 50, LethalLib.Modules.Levels.LevelTypes.All);
             TerminalNode terminalNode = ScriptableObject.CreateInstance<TerminalNode>();
             terminalNode.clearPreviousText = true;
             terminalNode.displayText = "This is soju";
             // Price 0 makes the shop item free.
-            Items.RegisterShopItem(object3, null, null, terminalNode, 0);
+            Items.RegisterShopItem(sojuItem, null, null, terminalNode, 0);
             Logger.LogInfo("LethalLib loaded!!");
 
         }
