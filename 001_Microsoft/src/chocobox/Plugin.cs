@@ -19,10 +19,10 @@ namespace chocobox
             Instance = this;
 
             string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "chocomode");
-            AssetBundle MyModAssets1 = AssetBundle.LoadFromFile(assetDir);
+            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
 
 
-            var boxItem = MyModAssets1.LoadAsset<Item>("Assets/choco/choco Item.asset");
+            var boxItem = bundle.LoadAsset<Item>("Assets/choco/choco Item.asset");
             // The spawn prefab must be registered as a network prefab before any client spawns it,
             // or networked instances of the item cannot be created.
             NetworkPrefabs.RegisterNetworkPrefab(boxItem.spawnPrefab);
