@@ -23,9 +23,9 @@ namespace gochu
 
             // The bundle file "gochumode" is expected to sit beside the plugin DLL, so moving the
             // DLL without it breaks loading.
-            string modelDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "gochumode");
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "gochumode");
 
-            AssetBundle bundle = AssetBundle.LoadFromFile(modelDir);
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
 
             Item gochu = bundle.LoadAsset<Item>("Assets/gochu/gochu Item.asset");
 

@@ -21,11 +21,11 @@ namespace block
         {
             Instance = this;
 
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), Name);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), Name);
 
             // Asset bundle file sits beside the plugin DLL and shares the plugin's Name, so
             // renaming Name also changes which bundle file is loaded.
-            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
             Item item = bundle.LoadAsset<Item>("Assets/Diamond block/block Item.asset");
             // Spawn prefab is registered as a network prefab so clients can spawn it when the host
             // does.

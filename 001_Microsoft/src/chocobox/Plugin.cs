@@ -18,8 +18,8 @@ namespace chocobox
         {
             Instance = this;
 
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "chocomode");
-            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "chocomode");
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
 
 
             var boxItem = bundle.LoadAsset<Item>("Assets/choco/choco Item.asset");

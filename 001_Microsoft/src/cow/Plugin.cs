@@ -22,8 +22,8 @@ namespace cow
 
             // The bundle file "cowmode" is expected beside the plugin DLL, so moving the DLL
             // without the bundle makes loading fail.
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "cowmode");
-            AssetBundle myBundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "cowmode");
+            AssetBundle myBundle = AssetBundle.LoadFromFile(bundlePath);
 
             Item cowItem = myBundle.LoadAsset<Item>("Assets/cow/cow Item.asset");
             // Each network-spawnable prefab must be registered before a session starts, or clients

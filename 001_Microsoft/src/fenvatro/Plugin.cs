@@ -21,8 +21,8 @@ namespace fenvatro
             Instance = this;
             // The bundle file "dakimode" must sit in the same folder as this DLL; the path is
             // built from the assembly location, not the game directory.
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "dakimode");
-            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "dakimode");
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
             Item item = bundle.LoadAsset<Item>("Assets/hakadaki/hakadaki Item.asset");
 
             // The prefab must be registered as a network prefab before spawning so clients and

@@ -22,8 +22,8 @@ namespace gochu
         {
             Instance = this;
 
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "gochumode");
-            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "gochumode");
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
             Item gochuitem = bundle.LoadAsset<Item>("Assets/gochu/gochu Item.asset");
 
             // Registers the prefab with the network layer during Awake so hosts and clients share

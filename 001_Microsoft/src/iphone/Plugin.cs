@@ -23,8 +23,8 @@ namespace iphone
 
             // The bundle file must sit in the same folder as this plugin's DLL, under the exact
             // name "iphonemode".
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "iphonemode");
-            AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "iphonemode");
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
             Item item = bundle.LoadAsset<Item>("Assets/iphone/iphone Item.asset");
 
             // The spawn prefab is registered as a network prefab so that spawned copies sync

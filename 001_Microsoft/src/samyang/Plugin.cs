@@ -21,8 +21,8 @@ public class Plugin : BaseUnityPlugin
      
         // The bundle file "samyangmode" must sit in the same folder as this plugin's DLL, since
         // the path is built from the executing assembly's location.
-        string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "samyangmode");
-        AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+        string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "samyangmode");
+        AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
         Item samyangItem = bundle.LoadAsset<Item>("Assets/box/samyang Item.asset");
 
         // Registering the spawn prefab as a network prefab lets clients spawn the item in

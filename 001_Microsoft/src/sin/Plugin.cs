@@ -26,8 +26,8 @@ public class Plugin : BaseUnityPlugin
 
         // The bundle file "sinmode" must sit beside this DLL, since the path comes from the
         // executing assembly's own location.
-        string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "sinmode");
-        AssetBundle bundle = AssetBundle.LoadFromFile(assetDir);
+        string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "sinmode");
+        AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
 
         Item sinItem = bundle.LoadAsset<Item>("Assets/sin/sin Item.asset");
 
